@@ -1,0 +1,110 @@
+using System;
+
+using System.Security.Cryptography;
+
+namespace Agilent.SignalStudio.ExportImport
+{
+   public class WPLExporter2 : IDisposable
+   {
+       private unsafe Exporter2* exporter;
+
+       protected virtual unsafe void Dispose(bool disposing)
+       {
+           if (disposing == true)
+           {
+               WPLEditExport2_wrapper.WPLEISTCreateExporter2_Delete(exporter);
+           }
+       }
+
+       public void Dispose()
+       {
+           this.Dispose(true);
+           GC.SuppressFinalize(this);
+       }
+
+
+   }//WPLExporter2
+
+   public class WPLImporter2 : IDisposable
+   {
+        private unsafe  Importer2*  importer;
+        private bool                _enabled;
+
+        private RSACryptoServiceProvider _rsa;
+
+        public unsafe void Close()
+        {
+            WPLEditExport2_wrapper.WPLEISTCreateImporter2_Delete(importer);
+        }
+
+        public unsafe bool SupportsTcaLicensing()
+        {
+            return WPLEditExport2_wrapper.WPLEISTCreateImporter2_SupportsTcaLicensing(importer);
+        }
+
+        public RSAParameters GetLicenseInfo()
+        {
+            RSAParameters rsa;
+            RSAParameters publicKey = _rsa.ExportParameters(false);
+            rsa = publicKey;
+            return rsa;
+        }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (disposing == true)
+            {
+                WPLEditExport2_wrapper.WPLEISTCreateImporter2_Delete(importer);
+            }
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+   }// WPLImporter2
+
+   public class WPLStreamingImporter2 : IDisposable
+   {
+        private unsafe streamingImporter2* importer;
+        private bool                       _enabled;
+
+        private RSACryptoServiceProvider   _rsa;
+
+        public unsafe void Close()
+        {
+            WPLEditExport2_wrapper.WPLEISTCreateImporter2_Delete(( Importer2*) importer);
+        }
+
+        public unsafe bool SupportsTcaLicensing()
+        {
+            return WPLEditExport2_wrapper.WPLEISTCreateImporter2_SupportsTcaLicensing((Importer2*)importer);
+        }
+
+        public RSAParameters GetLicenseInfo()
+        {
+            RSAParameters rsa;
+            RSAParameters publicKey = _rsa.ExportParameters(false);
+            rsa = publicKey;
+            return rsa;
+        }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (disposing == true)
+            {
+                WPLEditExport2_wrapper.WPLEISTCreateImporter2_Delete((Importer2*)importer);
+            }
+        }
+
+        public void Dispose()
+        {
+            this.Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+   }// WPLStreamingImporter2
+
+}
