@@ -7,6 +7,11 @@ namespace Agilent.SignalStudio.ExportImport
     {
         private unsafe streamingExporter2* exporter = null;  
 
+        public unsafe WPLStreamingExporter2()
+        {
+            exporter = WPLEditExport2_wrapper.WPLEISTCreateStreamingExporter2();
+        }
+
         public unsafe void Stop()
         {
             NativeMethods.Stop(exporter);
@@ -30,6 +35,28 @@ namespace Agilent.SignalStudio.ExportImport
             Dispose(true);
             GC.SuppressFinalize(this);
         }
+
+        protected virtual unsafe void Dispose(bool disposing)
+        {
+            if (disposing == true)
+            {
+                WPLEditExport2_wrapper.WPLEISTCreateExporter2_Delete((Exporter2*)exporter);
+            }
+        }
         #endregion 
+    }
+
+    internal static unsafe class NativeMethods
+    {
+        [DllImport("WPLEditExport2", EntryPoint = "WPLEISTCreateStreamingExporter2_Start")]
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static extern bool Start(streamingExporter2* exporter, long len, [MarshalAs(UnmanagedType.U1)] bool hasMarkers);
+
+        [DllImport("WPLEditExport2", EntryPoint = "WPLEISTCreateStreamingExporter2_StartUnbounded")]
+        [return: MarshalAs(UnmanagedType.U1)]
+        public static extern bool Start(streamingExporter2* exporter, [MarshalAs(UnmanagedType.U1)] bool hasMarkers);
+
+        [DllImport("WPLEditExport2", EntryPoint = "WPLEISTCreateStreamingExporter2_Stop")]
+        public static extern void Stop(streamingExporter2* exporter);
     }
 }

@@ -8,6 +8,11 @@ namespace Agilent.SignalStudio.ExportImport
    {
        private unsafe Exporter2* exporter;
 
+       public unsafe WPLExporter2()
+       {
+           exporter = WPLEditExport2_wrapper.WPLEISTCreateExporter2();
+       }
+
        protected virtual unsafe void Dispose(bool disposing)
        {
            if (disposing == true)
@@ -31,6 +36,12 @@ namespace Agilent.SignalStudio.ExportImport
         private bool                _enabled;
 
         private RSACryptoServiceProvider _rsa;
+
+        public unsafe WPLImporter2()
+        {
+            importer = WPLEditExport2_wrapper.WPLEISTCreateImporter2();
+            _rsa = new RSACryptoServiceProvider();
+        }
 
         public unsafe void Close()
         {
@@ -72,6 +83,12 @@ namespace Agilent.SignalStudio.ExportImport
         private bool                       _enabled;
 
         private RSACryptoServiceProvider   _rsa;
+
+        public unsafe WPLStreamingImporter2()
+        {
+            importer = WPLEditExport2_wrapper.WPLEISTCreateStreamingImporter2();
+            _rsa = new RSACryptoServiceProvider();
+        }
 
         public unsafe void Close()
         {

@@ -1,0 +1,39 @@
+using Agilent.SignalStudio.ExportImport;
+using Xunit;
+
+public class WrapperTests
+{
+    [Fact]
+    public void StreamingExportStartsOnceUntilStopped()
+    {
+        using (var exporter = new WPLStreamingExporter2())
+        {
+            Assert.True(exporter.Start(1024, true));
+            Assert.False(exporter.Start(false));
+            exporter.Stop();
+            Assert.True(exporter.Start(false));
+        }
+    }
+
+    [Fact]
+    public void ExporterReleasesItsNativeExporter()
+    {
+        new WPLExporter2().Dispose();
+    }
+
+    [Fact]
+    public void ImportersTellTcaLicensingAndHandOutOnlyThePublicKey()
+    {
+        var importer = new WPLImporter2();
+        using (var streaming = new WPLStreamingImporter2())
+        {
+            Assert.True(importer.SupportsTcaLicensing());
+            Assert.False(streaming.SupportsTcaLicensing());
+            var key = importer.GetLicenseInfo();
+            Assert.NotEmpty(key.Modulus);
+            Assert.Null(key.D);
+            Assert.NotEmpty(streaming.GetLicenseInfo().Modulus);
+        }
+        importer.Close();
+    }
+}
