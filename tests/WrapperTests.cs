@@ -25,15 +25,18 @@ public class WrapperTests
     public void ImportersTellTcaLicensingAndHandOutOnlyThePublicKey()
     {
         var importer = new WPLImporter2();
-        using (var streaming = new WPLStreamingImporter2())
-        {
-            Assert.True(importer.SupportsTcaLicensing());
-            Assert.False(streaming.SupportsTcaLicensing());
-            var key = importer.GetLicenseInfo();
-            Assert.NotEmpty(key.Modulus);
-            Assert.Null(key.D);
-            Assert.NotEmpty(streaming.GetLicenseInfo().Modulus);
-        }
+        var streaming = new WPLStreamingImporter2();
+        Assert.True(importer.SupportsTcaLicensing());
+        Assert.False(streaming.SupportsTcaLicensing());
+        var key = importer.GetLicenseInfo();
+        Assert.NotEmpty(key.Modulus);
+        Assert.Null(key.D);
+        Assert.NotEmpty(streaming.GetLicenseInfo().Modulus);
         importer.Close();
+        importer.Close();
+        importer.Dispose();
+        streaming.Close();
+        streaming.Close();
+        streaming.Dispose();
     }
 }

@@ -46,6 +46,7 @@ namespace Agilent.SignalStudio.ExportImport
         public unsafe void Close()
         {
             WPLEditExport2_wrapper.WPLEISTCreateImporter2_Delete(importer);
+            importer = null;
         }
 
         public unsafe bool SupportsTcaLicensing()
@@ -66,6 +67,7 @@ namespace Agilent.SignalStudio.ExportImport
             if (disposing == true)
             {
                 WPLEditExport2_wrapper.WPLEISTCreateImporter2_Delete(importer);
+                importer = null;
             }
         }
 
@@ -93,6 +95,7 @@ namespace Agilent.SignalStudio.ExportImport
         public unsafe void Close()
         {
             WPLEditExport2_wrapper.WPLEISTCreateImporter2_Delete(( Importer2*) importer);
+            importer = null;
         }
 
         public unsafe bool SupportsTcaLicensing()
@@ -113,6 +116,7 @@ namespace Agilent.SignalStudio.ExportImport
             if (disposing == true)
             {
                 WPLEditExport2_wrapper.WPLEISTCreateImporter2_Delete((Importer2*)importer);
+                importer = null;
             }
         }
 
