@@ -12,13 +12,16 @@ public class WrapperTests
             Assert.False(exporter.Start(false));
             exporter.Stop();
             Assert.True(exporter.Start(false));
+            exporter.Dispose();
         }
     }
 
     [Fact]
     public void ExporterReleasesItsNativeExporter()
     {
-        new WPLExporter2().Dispose();
+        var exporter = new WPLExporter2();
+        exporter.Dispose();
+        exporter.Dispose();
     }
 
     [Fact]

@@ -41,6 +41,7 @@ namespace Agilent.SignalStudio.ExportImport
             if (disposing == true)
             {
                 WPLEditExport2_wrapper.WPLEISTCreateExporter2_Delete((Exporter2*)exporter);
+                exporter = null;
             }
         }
         #endregion 

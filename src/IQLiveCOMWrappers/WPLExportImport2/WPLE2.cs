@@ -18,6 +18,7 @@ namespace Agilent.SignalStudio.ExportImport
            if (disposing == true)
            {
                WPLEditExport2_wrapper.WPLEISTCreateExporter2_Delete(exporter);
+               exporter = null;
            }
        }
 
