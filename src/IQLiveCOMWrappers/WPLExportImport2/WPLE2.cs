@@ -57,10 +57,7 @@ namespace Agilent.SignalStudio.ExportImport
 
         public RSAParameters GetLicenseInfo()
         {
-            RSAParameters rsa;
-            RSAParameters publicKey = _rsa.ExportParameters(false);
-            rsa = publicKey;
-            return rsa;
+            return _rsa.ExportParameters(false);
         }
 
         protected virtual unsafe void Dispose(bool disposing)
@@ -106,10 +103,7 @@ namespace Agilent.SignalStudio.ExportImport
 
         public RSAParameters GetLicenseInfo()
         {
-            RSAParameters rsa;
-            RSAParameters publicKey = _rsa.ExportParameters(false);
-            rsa = publicKey;
-            return rsa;
+            return _rsa.ExportParameters(false);
         }
 
         protected virtual unsafe void Dispose(bool disposing)
